@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Opponent : MonoBehaviour
+{
+    public int hitPoints = 3;
+}

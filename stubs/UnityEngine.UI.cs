@@ -1,0 +1,2 @@
+// Stand-in for Unity's UI, which YoyoHit names.
+namespace UnityEngine.UI { }

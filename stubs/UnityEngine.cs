@@ -34,7 +34,7 @@ public class Object
 {
     public static T FindObjectOfType<T>() => FindObjectsOfType<T>().FirstOrDefault();
     public static T[] FindObjectsOfType<T>() => GameObject.scene.Where(g => g.activeSelf).SelectMany(g => g.GetComponents<T>()).ToArray();
-    public static void Destroy(GameObject original) => GameObject.scene.Remove(original);
+    public static void Destroy(GameObject obj) => GameObject.scene.Remove(obj);
     public static GameObject Instantiate(GameObject original)
     {
         var copy = new GameObject { tag = original.tag, components = original.components.Select(c => (Component)c.MemberwiseClone()).ToList() };

@@ -1,2 +1,0 @@
-// Stand-in for Unity's UI, which YoyoHit names.
-namespace UnityEngine.UI { }

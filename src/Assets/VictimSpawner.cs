@@ -43,7 +43,7 @@ public class VictimSpawner : MonoBehaviour
 
             if (!existsVictimInRange)
             {
-                var newVictim = (GameObject) Instantiate(victim);
+                var newVictim = Instantiate(victim);
                 newVictim.transform.parent = spawnParent.transform;
                 newVictim.transform.localPosition = position;
 

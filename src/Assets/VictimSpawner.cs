@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -29,7 +28,7 @@ public class VictimSpawner : MonoBehaviour
                 0,
                 -8.85f);
 
-            Boolean existsVictimInRange = false;
+            bool existsVictimInRange = false;
             Victim[] activeVictims = FindObjectsOfType<Victim>();
             
             foreach (Victim victim in activeVictims)

@@ -101,9 +101,9 @@ public class MonoBehaviour : Component
                 behaviour.Call("Start");
             behaviour.Call("FixedUpdate");
             behaviour.Call("Update");
-            foreach (var due in behaviour.routines.ToArray())
-                if (due.due <= Time.time && behaviour.routines.Remove(due))
-                    behaviour.StartCoroutine(due.routine);
+            foreach (var pending in behaviour.routines.ToArray())
+                if (pending.due <= Time.time && behaviour.routines.Remove(pending))
+                    behaviour.StartCoroutine(pending.routine);
         }
     }
 }
